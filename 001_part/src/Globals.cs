@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class Globals : MonoBehaviour
+{
+    /// <summary>
+    /// Static constructor runs once per app domain, before first access to any Globals static, so
+    /// these start values are not reset when a scene reloads.
+    /// </summary>
+    static Globals() {
+        levelstars = 7;
+        rankbarposition = -7f;
+        lives = 3;
+        speed = 1.6f;
+        wires = 4;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

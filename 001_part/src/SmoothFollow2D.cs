@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class SmoothFollow2D : MonoBehaviour
+{
+    public SmoothFollow2D()
+    {
+        // Roughly the seconds taken to reach the target.
+        smoothTime = 0.3f;
+    }
+
+    public virtual void Start()
+    {
+        thisTransform = transform;
+    }
+
+    public virtual void Update()
+    {
+        // Each axis keeps its own velocity component across frames; SmoothDamp needs that state to
+        // ease rather than jump.
+        float num = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
+        Vector3 vector = thisTransform.position;
+        vector.x = num;
+        thisTransform.position = vector;
+        // Reads position again after the x write, so y uses the updated vector.
+        num = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
+        vector = thisTransform.position;
+        vector.y = num;
+        thisTransform.position = vector;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MusicOn : MonoBehaviour {
+
+public void OnMouseDown(){
+// MusicLooper stops playback on its next Update.
+Globals.playmusic = 1;
+
+GameObject newmusicon = (GameObject)Instantiate(Resources.Load("Sprites/Settings/MusicOff", typeof(GameObject)));
+Destroy(this.gameObject);
+}
+
+}
