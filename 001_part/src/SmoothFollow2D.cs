@@ -4,6 +4,11 @@ using UnityEngine;
 [Serializable]
 public partial class SmoothFollow2D : MonoBehaviour
 {
+    public Transform target;
+    public float smoothTime;
+    private Transform thisTransform;
+    private Vector2 velocity;
+
     public SmoothFollow2D()
     {
         // Roughly the seconds taken to reach the target.
