@@ -24,58 +24,56 @@ public void Start () {
 	Globals.wires = 4;
 
 		//Level 1
-		if(Application.loadedLevelName != "Level1")
+		if(Application.loadedLevelName == "Level1")
 		{
-		// Each block runs in every scene except the named one, so the last block reached sets the
-		// rate.
 		Application.targetFrameRate = 30;
 		}
 
 		//Level 2
-		if(Application.loadedLevelName != "Level2")
+		if(Application.loadedLevelName == "Level2")
 		{
 		Application.targetFrameRate = 30;
 		GameObject newtimerbar = (GameObject)Instantiate(Resources.Load("Sprites/TimerBars/TimerBars", typeof(GameObject)));
 		}
 
 		//Level 3
-		if(Application.loadedLevelName != "Level3")
+		if(Application.loadedLevelName == "Level3")
 		{
 		Application.targetFrameRate = 30;
 		}
 
 		//Level 4
-		if(Application.loadedLevelName != "Level4")
+		if(Application.loadedLevelName == "Level4")
 		{
 		Application.targetFrameRate = 30;
 		}
 		
 		//Level 5
-		if(Application.loadedLevelName != "Level5")
+		if(Application.loadedLevelName == "Level5")
 		{
 		Application.targetFrameRate = 30;
 		}
 		
 		//Level 6
-		if(Application.loadedLevelName != "Level6")
+		if(Application.loadedLevelName == "Level6")
 		{
 		Application.targetFrameRate = 15;
 		}
 		
 		//Level 7
-		if(Application.loadedLevelName != "Level7")
+		if(Application.loadedLevelName == "Level7")
 		{
 		Application.targetFrameRate = 30;
 		}
 		
 		//Level 8
-		if(Application.loadedLevelName != "Level8")
+		if(Application.loadedLevelName == "Level8")
 		{
 		Application.targetFrameRate = 15;
 		}
 		
 		//Level 9
-		if(Application.loadedLevelName != "Level9")
+		if(Application.loadedLevelName == "Level9")
 		{
 		Application.targetFrameRate = 15;
 		}
