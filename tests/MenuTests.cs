@@ -12,9 +12,10 @@ public class MenuTests : GameTest
         Globals.playmusic = 1; Globals.playsounds = 1; Globals.musicisplaying = 1;
     }
 
+    // The run is clean, and music and sound stay as the player set them.
     private static void AssertCleanRunOn(int practicemode, string level)
     {
-        Assert.Equal((practicemode, 3, 0, 1.6f, 7, -7f, 0, 4, 0, 0, 0, 0, 0),
+        Assert.Equal((practicemode, 3, 0, 1.6f, 7, -7f, 0, 4, 0, 0, 1, 1, 1),
             (Globals.practicemode, Globals.lives, Globals.lifeonelost, Globals.speed, Globals.levelstars, Globals.rankbarposition,
              Globals.levelpassed, Globals.wires, Globals.targetcounter, Globals.ingreen, Globals.playmusic, Globals.playsounds, Globals.musicisplaying));
         Assert.Equal(level, Application.loadedLevelName);

@@ -6,7 +6,7 @@ public class P4 : MonoBehaviour {
 public int randomlevel;
 
 /// <summary>
-/// Starts practice on Level4, applying the same reset as a random run so no state carries over from
+/// Starts practice on Level4, applying the same reset as a random run so no run state carries over from
 /// earlier play.
 /// </summary>
 public void OnMouseDown(){
@@ -14,9 +14,6 @@ public void OnMouseDown(){
 	Globals.practicemode = 1;
 	
 	//reset all the achievements from the last ones
-	Globals.playmusic = 0;
-	Globals.playsounds = 0;
-	Globals.musicisplaying = 0;
 	Globals.levelpassed = 0;
 	
 	//reset all the bloody variables

@@ -14,9 +14,6 @@ public void OnMouseDown(){
 	randomlevel = Random.Range(1, 10);
 
 	//reset all the achievements from the last ones
-	Globals.playmusic = 0;
-	Globals.playsounds = 0;
-	Globals.musicisplaying = 0;
 	Globals.levelpassed = 0;
 	
 	//reset all the bloody variables
