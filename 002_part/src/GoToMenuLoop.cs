@@ -11,7 +11,7 @@ StartCoroutine(Kill());
 public IEnumerator Kill () {
 // After 7.9 seconds, spawns the Title prefab and removes this object.
 yield return new WaitForSeconds(7.9f);
-GameObject menulooper = (GameObject)Instantiate(Resources.Load("Sprites/Title", typeof(GameObject)));
+Instantiate(Resources.Load("Sprites/Title", typeof(GameObject)));
 Destroy(gameObject);
 }
 }

@@ -33,7 +33,7 @@ public void Start () {
 		if(Application.loadedLevelName == "Level2")
 		{
 		Application.targetFrameRate = 30;
-		GameObject newtimerbar = (GameObject)Instantiate(Resources.Load("Sprites/TimerBars/TimerBars", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/TimerBars/TimerBars", typeof(GameObject)));
 		}
 
 		//Level 3

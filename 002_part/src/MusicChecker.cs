@@ -9,22 +9,22 @@ public void Awake () {
 	// tapped.
 	if(Globals.playmusic == 0)
 	{
-	GameObject showmusicon = (GameObject)Instantiate(Resources.Load("Sprites/Settings/MusicOn", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/Settings/MusicOn", typeof(GameObject)));
 	}
 	
 	if(Globals.playmusic == 1)
 	{
-	GameObject showmusicoff = (GameObject)Instantiate(Resources.Load("Sprites/Settings/MusicOff", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/Settings/MusicOff", typeof(GameObject)));
 	}
 	
 	if(Globals.playsounds == 0)
 	{
-	GameObject showsoundon = (GameObject)Instantiate(Resources.Load("Sprites/Settings/SoundOn", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/Settings/SoundOn", typeof(GameObject)));
 	}
 	
 	if(Globals.playsounds == 1)
 	{
-	GameObject showsoundoff = (GameObject)Instantiate(Resources.Load("Sprites/Settings/SoundOff", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/Settings/SoundOff", typeof(GameObject)));
 	}
 	
 }

@@ -7,7 +7,7 @@ public void OnMouseDown(){
 // MusicLooper stops playback on its next Update.
 Globals.playmusic = 1;
 
-GameObject newmusicon = (GameObject)Instantiate(Resources.Load("Sprites/Settings/MusicOff", typeof(GameObject)));
+Instantiate(Resources.Load("Sprites/Settings/MusicOff", typeof(GameObject)));
 Destroy(this.gameObject);
 }
 

@@ -7,7 +7,7 @@ public void OnMouseDown(){
 // Zero means sound on, and this button replaces itself with its opposite.
 Globals.playsounds = 0;
 
-GameObject newsoundon = (GameObject)Instantiate(Resources.Load("Sprites/Settings/SoundOn", typeof(GameObject)));
+Instantiate(Resources.Load("Sprites/Settings/SoundOn", typeof(GameObject)));
 Destroy(this.gameObject);
 }
 }

@@ -7,7 +7,7 @@ public void OnMouseDown(){
 // One means sound off, and this button replaces itself with its opposite.
 Globals.playsounds = 1;
 
-GameObject newsoundon = (GameObject)Instantiate(Resources.Load("Sprites/Settings/SoundOff", typeof(GameObject)));
+Instantiate(Resources.Load("Sprites/Settings/SoundOff", typeof(GameObject)));
 Destroy(this.gameObject);
 }
 }
