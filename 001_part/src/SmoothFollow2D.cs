@@ -24,15 +24,13 @@ public partial class SmoothFollow2D : MonoBehaviour
     {
         // Each axis keeps its own velocity component across frames; SmoothDamp needs that state to
         // ease rather than jump.
-        float num = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
-        Vector3 vector = thisTransform.position;
-        vector.x = num;
-        thisTransform.position = vector;
-        // Reads position again after the x write, so y uses the updated vector.
-        num = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
-        vector = thisTransform.position;
-        vector.y = num;
-        thisTransform.position = vector;
+        Vector3 position = thisTransform.position;
+        position.x = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
+        thisTransform.position = position;
+        // Reads position again after the x write, so y uses the updated position.
+        position = thisTransform.position;
+        position.y = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
+        thisTransform.position = position;
     }
 
     public virtual void Main()
