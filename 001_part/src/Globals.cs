@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class Globals : MonoBehaviour
+public class Globals : MonoBehaviour
 {
     public static int levelstars, lives, wires, jump, levelpassed, adsremoved, unlockdriving, unlockshooting,
         targetcounter, leftturn, rightturn, ingreen, pinkman, playmusic, playsounds, musicisplaying, practicemode,

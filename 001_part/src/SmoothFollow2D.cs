@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class SmoothFollow2D : MonoBehaviour
+public class SmoothFollow2D : MonoBehaviour
 {
     public Transform target;
     public float smoothTime;
