@@ -25,11 +25,11 @@ public class SmoothFollow2D : MonoBehaviour
         // Each axis keeps its own velocity component across frames; SmoothDamp needs that state to
         // ease rather than jump.
         Vector3 position = thisTransform.position;
-        position.x = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
+        position.x = Mathf.SmoothDamp(position.x, target.position.x, ref velocity.x, smoothTime);
         thisTransform.position = position;
         // Reads position again after the x write, so y uses the updated position.
         position = thisTransform.position;
-        position.y = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
+        position.y = Mathf.SmoothDamp(position.y, target.position.y, ref velocity.y, smoothTime);
         thisTransform.position = position;
     }
 
